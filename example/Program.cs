@@ -13,8 +13,5 @@ foreach (var arg in args)
     lodObject.AddComponent<LODGroup>().SetLODs(new[] { new LOD { renderers = new Renderer[] { lod0 } } });
     lodObject.AddComponent<MeshLodLightmapHelper>();
 }
-SceneManager.SetActiveScene(new Scene());
-foreach (var renderer in renderers)
-{
-    Console.WriteLine($"LOD renderer lightmap {renderer.lightmapIndex}");
-}
+SceneManager.SetActiveScene(new());
+renderers.ForEach(renderer => Console.WriteLine($"LOD renderer lightmap {renderer.lightmapIndex}"));

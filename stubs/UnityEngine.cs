@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, with only what the Runtime scripts and their host call.
+// A plain stand-in for Unity: only what the Runtime scripts and their host call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,9 +13,10 @@ public class MeshLodLightmapTests
         var enabled = CreateLodObject();
         var disabled = CreateLodObject();
         disabled.gameObject.SetActive(false);
-        SceneManager.SetActiveScene(new Scene());
+        MeshLodManager.RegisterHelper(new MeshLodLightmapHelper());
+        SceneManager.SetActiveScene(new());
         Assert.Equal(3, enabled.lightmapIndex);
-        Assert.Equal(new Vector4(0.5f, 0.5f, 0.25f, 0f), enabled.lightmapScaleOffset);
+        Assert.Equal(new Vector4(1, 2, 3, 4), enabled.lightmapScaleOffset);
         Assert.Equal(-1, disabled.lightmapIndex);
     }
 
@@ -23,7 +24,7 @@ public class MeshLodLightmapTests
     {
         var lod0 = new GameObject().AddComponent<MeshRenderer>();
         lod0.lightmapIndex = 3;
-        lod0.lightmapScaleOffset = new Vector4(0.5f, 0.5f, 0.25f, 0f);
+        lod0.lightmapScaleOffset = new Vector4(1, 2, 3, 4);
         var lodObject = new GameObject();
         var renderer = lodObject.AddComponent<MeshRenderer>();
         lodObject.AddComponent<LODGroup>().SetLODs(new[] { new LOD { renderers = new Renderer[] { lod0 } } });

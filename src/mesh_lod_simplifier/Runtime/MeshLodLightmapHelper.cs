@@ -31,6 +31,10 @@ namespace Plugins.MeshLodSimplifier
 
         public void RebindLightMapInfo()
         {
+            if (_Lod0Renderer == null)
+            {
+                return;
+            }
             _renderer.lightmapIndex = _Lod0Renderer.lightmapIndex;
             _renderer.lightmapScaleOffset = _Lod0Renderer.lightmapScaleOffset;
         }
