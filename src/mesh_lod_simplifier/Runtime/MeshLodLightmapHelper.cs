@@ -9,14 +9,14 @@ namespace Plugins.MeshLodSimplifier
         public Vector4 lightmapScaleOffset;
 
         private MeshRenderer _renderer;
-        private LODGroup _LodGroup;
-        private MeshRenderer _Lod0Renderer;
+        private LODGroup _lodGroup;
+        private MeshRenderer _lod0Renderer;
 
         public void Start()
         {
             _renderer = GetComponent<MeshRenderer>();
-            _LodGroup = GetComponent<LODGroup>();
-            _Lod0Renderer = _LodGroup.GetLODs()[0].renderers[0] as MeshRenderer;
+            _lodGroup = GetComponent<LODGroup>();
+            _lod0Renderer = _lodGroup.GetLODs()[0].renderers[0] as MeshRenderer;
         }
 
         private void OnEnable()
@@ -31,12 +31,12 @@ namespace Plugins.MeshLodSimplifier
 
         public void RebindLightMapInfo()
         {
-            if (_Lod0Renderer == null)
+            if (_lod0Renderer == null)
             {
                 return;
             }
-            _renderer.lightmapIndex = _Lod0Renderer.lightmapIndex;
-            _renderer.lightmapScaleOffset = _Lod0Renderer.lightmapScaleOffset;
+            _renderer.lightmapIndex = _lod0Renderer.lightmapIndex;
+            _renderer.lightmapScaleOffset = _lod0Renderer.lightmapScaleOffset;
         }
     }
 }
